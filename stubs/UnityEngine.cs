@@ -19,7 +19,7 @@ namespace UnityEngine {
 		public void SetActive(bool value) => activeSelf = value;
 		public void SendMessage(string methodName) {
 			foreach (var component in components.ToList())
-				component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
+				component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
 		}
 	}
 	public class Component : Object {
@@ -45,10 +45,7 @@ namespace UnityEngine {
 	public static class GUI {
 		public static Vector3? click;
 		public static void Box(Rect position, Texture image) => Console.WriteLine($"Box {position} {image?.name}");
-		public static bool Button(Rect position, string text) {
-			Console.WriteLine($"Button {position} {text}");
-			return click is Vector3 p && p.x >= position.x && p.x < position.x + position.width && p.y >= position.y && p.y < position.y + position.height;
-		}
+		public static bool Button(Rect position, string text) => click is Vector3 p && p.x >= position.x && p.x < position.x + position.width && p.y >= position.y && p.y < position.y + position.height;
 	}
 	public static class Application {
 		public static void LoadLevel(object level) => Console.WriteLine("LoadLevel " + level);

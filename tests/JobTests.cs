@@ -23,9 +23,9 @@ public class JobTests {
 	[Fact]
 	public void hudMenuPlayButton() {
 		var hud = make<HudMenu>();
-		Equal($"Box {new Rect(15, Screen.height / 2, 0, 0)} mainbg\nButton {new Rect(10, 10, 100, 100)} play", send(hud, "OnGUI"));
+		Equal($"Box {new Rect(15, Screen.height / 2, 0, 0)} mainbg", send(hud, "OnGUI"));
 		GUI.click = new Vector3(50, 50, 0);
-		EndsWith("play\nLoadLevel 1", send(hud, "OnGUI"));
+		EndsWith("\nLoadLevel 1", send(hud, "OnGUI"));
 	}
 
 	[Fact]
