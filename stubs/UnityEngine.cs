@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: it draws nothing and prints what it does for the scripts.
+// A plain stand-in for the Unity engine: it draws nothing and prints what it does.
 using System.Reflection;
 
 namespace UnityEngine {

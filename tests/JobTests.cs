@@ -31,10 +31,11 @@ public class JobTests {
 	[Fact]
 	public void loadingScreen() {
 		var screen = make<LoadingScreen>();
-		LoadingScreen.Load(1);
-		screen.gameObject.SendMessage("Awake");
 		LoadingScreen.Load("menu");
-		Equal("Error Loading Screen is not existing in scene.\nLoadLevel menu", log.ToString().Trim());
+		Equal("Error Loading Screen is not existing in scene.", send(screen, "Awake"));
+		LoadingScreen.Load(1);
+		True(screen.guiTexture.enabled);
+		Equal("LoadLevel 1", send(screen, "OnLevelWasLoaded"));
 		False(screen.guiTexture.enabled);
 	}
 

@@ -21,6 +21,11 @@ public class LoadingScreen : MonoBehaviour {
 		DontDestroyOnLoad(this);
 	}
 	
+	void OnLevelWasLoaded ()
+	{
+		guiTexture.enabled = false;
+	}
+	
 	public static void Load (int index)
 	{
 		if (NoInstance())
@@ -28,7 +33,6 @@ public class LoadingScreen : MonoBehaviour {
 		
 		instance.guiTexture.enabled = true;
 		Application.LoadLevel(index);
-		instance.guiTexture.enabled = false;
 	}
 	
 	public static void Load (string name)
@@ -38,7 +42,6 @@ public class LoadingScreen : MonoBehaviour {
 		
 		instance.guiTexture.enabled = true;
 		Application.LoadLevel(name);
-		instance.guiTexture.enabled = false;
 	}
 
 	private static bool NoInstance ()
